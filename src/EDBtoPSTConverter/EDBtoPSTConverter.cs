@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -6,6 +7,45 @@ namespace EDBtoPSTConverter
 {
 	public partial class EDBtoPSTConverter : System.Windows.Forms.Form
 	{
+        /// <summary>
+        /// The lists that GetVersionStrings hands back for version 2010's first two categories.
+        /// </summary>
+        private string[] exchange2010FirstList = new string[0];
+        private string[] exchange2010SecondList = new string[0];
+
+        /// <summary>
+        /// The assembly's title, shown as the window's caption and in the About dialog.
+        /// </summary>
+        private readonly string productTitle = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(
+            typeof(EDBtoPSTConverter).Assembly, typeof(AssemblyTitleAttribute))).Title;
+
+        public EDBtoPSTConverter()
+        {
+            InitializeComponent();
+            Text = productTitle;
+        }
+
+        private void exitMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void aboutMenuItem_Click(object sender, EventArgs e)
+        {
+            using (AboutDialogs.AboutDialog dialog = new AboutDialogs.AboutDialog())
+            {
+                dialog.SetProductInfo(new Product
+                {
+                    pd_title = productTitle,
+                    pd_version = dialog.GetAppVersion(),
+                    pd_support = "support@example.com",
+                    pd_buyurl = "https://www.example.com/buy"
+                });
+                dialog.SetLicenseInfo(new Lisense());
+                dialog.ShowDialog(this);
+            }
+        }
+
         /// <summary>
         /// Returns a fixed list of lookup strings chosen by server version and category. Versions
         /// 2003 and 2007 share one branch, and 2010 differs from them only in its first two

@@ -1,0 +1,71 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EDBtoPSTConverter
+{
+    partial class EDBtoPSTConverter
+    {
+        private MenuStrip mainMenuStrip;
+        private ToolStripMenuItem fileMenuItem;
+        private ToolStripMenuItem exitMenuItem;
+        private ToolStripMenuItem helpMenuItem;
+        private ToolStripMenuItem aboutMenuItem;
+
+        private void InitializeComponent()
+        {
+            mainMenuStrip = new MenuStrip();
+            fileMenuItem = new ToolStripMenuItem();
+            exitMenuItem = new ToolStripMenuItem();
+            helpMenuItem = new ToolStripMenuItem();
+            aboutMenuItem = new ToolStripMenuItem();
+            mainMenuStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // mainMenuStrip
+            // 
+            mainMenuStrip.Items.AddRange(new ToolStripItem[] { fileMenuItem, helpMenuItem });
+            mainMenuStrip.Location = new Point(0, 0);
+            mainMenuStrip.Name = "mainMenuStrip";
+            mainMenuStrip.Size = new Size(624, 24);
+            mainMenuStrip.TabIndex = 0;
+            // 
+            // fileMenuItem
+            // 
+            fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] { exitMenuItem });
+            fileMenuItem.Name = "fileMenuItem";
+            fileMenuItem.Text = "&File";
+            // 
+            // exitMenuItem
+            // 
+            exitMenuItem.Name = "exitMenuItem";
+            exitMenuItem.Text = "E&xit";
+            exitMenuItem.Click += new System.EventHandler(exitMenuItem_Click);
+            // 
+            // helpMenuItem
+            // 
+            helpMenuItem.DropDownItems.AddRange(new ToolStripItem[] { aboutMenuItem });
+            helpMenuItem.Name = "helpMenuItem";
+            helpMenuItem.Text = "&Help";
+            // 
+            // aboutMenuItem
+            // 
+            aboutMenuItem.Name = "aboutMenuItem";
+            aboutMenuItem.Text = "&About...";
+            aboutMenuItem.Click += new System.EventHandler(aboutMenuItem_Click);
+            // 
+            // EDBtoPSTConverter
+            // 
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(624, 441);
+            this.Controls.Add(mainMenuStrip);
+            MainMenuStrip = mainMenuStrip;
+            this.Name = "EDBtoPSTConverter";
+            StartPosition = FormStartPosition.CenterScreen;
+            mainMenuStrip.ResumeLayout(false);
+            mainMenuStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static EDBtoPSTConverter.Tests.TestSupport;
+
+namespace EDBtoPSTConverter.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void StartShowsTheMainWindowWithItsMenu()
+        {
+            MethodInfo main = typeof(EDBtoPSTConverter).Assembly.EntryPoint;
+            Assert.True(WhileModal(() => main.Invoke(null, null), shown =>
+            {
+                Assert.IsType<EDBtoPSTConverter>(shown);
+                ToolStripItemCollection menus = shown.MainMenuStrip.Items;
+                Assert.Equal(new[] { "&File", "&Help" }, new[] { menus[0].Text, menus[1].Text });
+                ToolStripItemCollection file = ((ToolStripMenuItem)menus[0]).DropDownItems;
+                Assert.Equal("E&xit", file[0].Text);
+                Assert.Equal("&About...", ((ToolStripMenuItem)menus[1]).DropDownItems[0].Text);
+            }));
+        }
+
+        [Fact]
+        public void AboutShowsTheProductAndTheAssembly()
+        {
+            using (EDBtoPSTConverter window = new EDBtoPSTConverter())
+            {
+                ToolStripItem about = ((ToolStripMenuItem)window.MainMenuStrip.Items[1]).DropDownItems[0];
+                Assert.True(WhileModal(about.PerformClick, dialog =>
+                {
+                    Assert.Equal("About EDB to PST Converter", dialog.Text);
+                    Assert.Equal("EDB to PST Converter", Get<Label>(dialog, "productNameLabel").Text);
+                    Assert.Equal("Version 1.0.0.0", Get<Label>(dialog, "versionLabel").Text);
+                    Assert.Equal("Copyright © 2026 The EDB to PST Converter developers", Get<Label>(dialog, "copyrightLabel").Text);
+                    Assert.Equal("The EDB to PST Converter developers", Get<Label>(dialog, "companyLabel").Text);
+                    Assert.Equal("This product is licensed to: ", Get<Label>(dialog, "licensedToLabel").Text);
+                    Assert.Equal("support@example.com", Get<Label>(dialog, "supportLabel").Text);
+                    Assert.Equal("https://www.example.com/buy", Get<Label>(dialog, "buyUrlLabel").Text);
+                }));
+            }
+        }
+
+        [Fact]
+        public void VersionListsFollowVersionAndCategory()
+        {
+            using (EDBtoPSTConverter window = new EDBtoPSTConverter())
+            {
+                foreach (int version in new[] { 2003, 2007 })
+                {
+                    int[] categories = { 217316, 205756, 221350, 1876, 1856, 220270 };
+                    int[] lengths = { 7, 3, 1, 91, 161, 52 };
+                    for (int i = 0; i < categories.Length; i++)
+                    {
+                        string[] first = VersionStrings(window, version, categories[i].ToString());
+                        Assert.Equal(lengths[i], first.Length);
+                        Assert.NotSame(first, VersionStrings(window, version, categories[i].ToString()));
+                    }
+                }
+
+                Assert.Equal(3, VersionStrings(window, 2013, "217316").Length);
+                Assert.Equal(2, VersionStrings(window, 2013, "1876").Length);
+                Assert.Single(VersionStrings(window, 2013, "1856"));
+                Assert.Equal(new[] { "" }, VersionStrings(window, 2013, "205756"));
+
+                Assert.Same(Get<string[]>(window, "exchange2010FirstList"), VersionStrings(window, 2010, "217316"));
+                Assert.Same(Get<string[]>(window, "exchange2010SecondList"), VersionStrings(window, 2010, "205756"));
+                Assert.Same(VersionStrings(window, 2010, "205756"), VersionStrings(window, 2010, "205756"));
+
+                Assert.Equal(new[] { "" }, VersionStrings(window, 2016, "217316"));
+                Assert.Equal(new[] { "" }, VersionStrings(window, 2003, null));
+            }
+        }
+
+        private static string[] VersionStrings(EDBtoPSTConverter window, int version, string category)
+        {
+            return (string[])Call(window, "GetVersionStrings", version, category, null);
+        }
+    }
+}
