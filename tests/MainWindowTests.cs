@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -7,6 +9,8 @@ namespace EDBtoPSTConverter.Tests
 {
     public class MainWindowTests
     {
+        private const string TwoMailboxes = "alice\tInbox\tHello\nalice\tSent\tRe: Hello\n\nbob\tInbox\tReport\n";
+
         [Fact]
         public void StartShowsTheMainWindowWithItsMenu()
         {
@@ -17,7 +21,8 @@ namespace EDBtoPSTConverter.Tests
                 ToolStripItemCollection menus = shown.MainMenuStrip.Items;
                 Assert.Equal(new[] { "&File", "&Help" }, new[] { menus[0].Text, menus[1].Text });
                 ToolStripItemCollection file = ((ToolStripMenuItem)menus[0]).DropDownItems;
-                Assert.Equal("E&xit", file[0].Text);
+                Assert.Equal("&Open...", file[0].Text);
+                Assert.Equal("E&xit", file[2].Text);
                 Assert.Equal("&About...", ((ToolStripMenuItem)menus[1]).DropDownItems[0].Text);
             }));
         }
@@ -70,6 +75,63 @@ namespace EDBtoPSTConverter.Tests
 
                 Assert.Equal(new[] { "" }, VersionStrings(window, 2016, "217316"));
                 Assert.Equal(new[] { "" }, VersionStrings(window, 2003, null));
+            }
+        }
+
+        [Fact]
+        public void OpenShowsMailboxesAndFoldersWithTheShellIcons()
+        {
+            string path = WriteDatabase(TwoMailboxes);
+            using (EDBtoPSTConverter window = new EDBtoPSTConverter())
+            {
+                Call(window, "OpenDatabase", path);
+
+                TreeView tree = Get<TreeView>(window, "databaseTreeView");
+                TreeNode root = (TreeNode)Assert.Single(tree.Nodes);
+                Assert.Equal(Path.GetFileName(path), root.Text);
+                Assert.Equal(0, root.ImageIndex);
+                Assert.Equal(new[] { "alice", "bob" }, new[] { root.Nodes[0].Text, root.Nodes[1].Text });
+                Assert.Equal(new[] { "Inbox", "Sent" }, new[] { root.Nodes[0].Nodes[0].Text, root.Nodes[0].Nodes[1].Text });
+                Assert.Equal("Inbox", ((TreeNode)Assert.Single(root.Nodes[1].Nodes)).Text);
+                foreach (TreeNode node in new[] { root.Nodes[0], root.Nodes[0].Nodes[1], root.Nodes[1].Nodes[0] })
+                {
+                    Assert.Equal(1, node.ImageIndex);
+                    Assert.Equal(2, node.SelectedImageIndex);
+                }
+                Assert.Equal(3, tree.ImageList.Images.Count);
+            }
+        }
+
+        [Fact]
+        public void OpenOfABadFileSaysWhyAndKeepsTheTree()
+        {
+            string good = WriteDatabase(TwoMailboxes);
+            string bad = WriteDatabase("alice\tInbox\tHello\nalice\tInbox\n");
+            using (EDBtoPSTConverter window = new EDBtoPSTConverter())
+            {
+                Call(window, "OpenDatabase", good);
+                TreeView tree = Get<TreeView>(window, "databaseTreeView");
+                TreeNode root = tree.Nodes[0];
+
+                Assert.True(WhileModal(() => Call(window, "OpenDatabase", bad), box => { }));
+
+                Assert.Same(root, Assert.Single(tree.Nodes));
+                Assert.Equal(2, root.Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void IconReaderGivesSmallAndLargeFileIconsAndFolderIcons()
+        {
+            using (Icon small = IconReader.GetFileIcon("mail.edb", IconReader.IconSize.Small, false))
+            using (Icon large = IconReader.GetFileIcon("mail.edb", IconReader.IconSize.Large, false))
+            using (Icon open = IconReader.GetFolderIcon(IconReader.IconSize.Small, IconReader.FolderType.Open))
+            using (Icon closed = IconReader.GetFolderIcon(IconReader.IconSize.Large, IconReader.FolderType.Closed))
+            {
+                Assert.Equal(16, small.Width);
+                Assert.Equal(32, large.Width);
+                Assert.Equal(16, open.Width);
+                Assert.Equal(32, closed.Width);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -53,6 +54,13 @@ namespace EDBtoPSTConverter.Tests
             if (failure != null)
                 throw failure;
             return seen;
+        }
+
+        public static string WriteDatabase(string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".edb");
+            File.WriteAllText(path, text);
+            return path;
         }
     }
 }

@@ -7,17 +7,23 @@ namespace EDBtoPSTConverter
     {
         private MenuStrip mainMenuStrip;
         private ToolStripMenuItem fileMenuItem;
+        private ToolStripMenuItem openMenuItem;
         private ToolStripMenuItem exitMenuItem;
         private ToolStripMenuItem helpMenuItem;
         private ToolStripMenuItem aboutMenuItem;
+        private TreeView databaseTreeView;
+        private ImageList treeImageList;
 
         private void InitializeComponent()
         {
             mainMenuStrip = new MenuStrip();
             fileMenuItem = new ToolStripMenuItem();
+            openMenuItem = new ToolStripMenuItem();
             exitMenuItem = new ToolStripMenuItem();
             helpMenuItem = new ToolStripMenuItem();
             aboutMenuItem = new ToolStripMenuItem();
+            databaseTreeView = new TreeView();
+            treeImageList = new ImageList();
             mainMenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -31,9 +37,15 @@ namespace EDBtoPSTConverter
             // 
             // fileMenuItem
             // 
-            fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] { exitMenuItem });
+            fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] { openMenuItem, new ToolStripSeparator(), exitMenuItem });
             fileMenuItem.Name = "fileMenuItem";
             fileMenuItem.Text = "&File";
+            // 
+            // openMenuItem
+            // 
+            openMenuItem.Name = "openMenuItem";
+            openMenuItem.Text = "&Open...";
+            openMenuItem.Click += new System.EventHandler(openMenuItem_Click);
             // 
             // exitMenuItem
             // 
@@ -53,11 +65,24 @@ namespace EDBtoPSTConverter
             aboutMenuItem.Text = "&About...";
             aboutMenuItem.Click += new System.EventHandler(aboutMenuItem_Click);
             // 
+            // databaseTreeView
+            // 
+            databaseTreeView.Dock = DockStyle.Fill;
+            databaseTreeView.ImageList = treeImageList;
+            databaseTreeView.Name = "databaseTreeView";
+            databaseTreeView.TabIndex = 1;
+            // 
+            // treeImageList
+            // 
+            treeImageList.ColorDepth = ColorDepth.Depth32Bit;
+            treeImageList.ImageSize = new Size(16, 16);
+            // 
             // EDBtoPSTConverter
             // 
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(624, 441);
+            this.Controls.Add(databaseTreeView);
             this.Controls.Add(mainMenuStrip);
             MainMenuStrip = mainMenuStrip;
             this.Name = "EDBtoPSTConverter";

@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using ExchangeDatabase;
 
 namespace EDBtoPSTConverter
 {
@@ -19,10 +21,62 @@ namespace EDBtoPSTConverter
         private readonly string productTitle = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(
             typeof(EDBtoPSTConverter).Assembly, typeof(AssemblyTitleAttribute))).Title;
 
+        /// <summary>
+        /// The database opened last, whose mailboxes File -> Save Mailboxes saves.
+        /// </summary>
+        private MailboxDatabase database;
+
         public EDBtoPSTConverter()
         {
             InitializeComponent();
             Text = productTitle;
+        }
+
+        private void openMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Exchange databases (*.edb)|*.edb|All files (*.*)|*.*";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    OpenDatabase(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Shows the database as a tree: the file, its mailboxes and their folders. A file that
+        /// can't be read leaves the tree as it was and says why.
+        /// </summary>
+        private void OpenDatabase(string path)
+        {
+            MailboxDatabase opened;
+            try
+            {
+                opened = MailboxDatabase.Open(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, productTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            treeImageList.Images.Clear();
+            treeImageList.Images.Add(IconReader.GetFileIcon(path, IconReader.IconSize.Small, false));
+            treeImageList.Images.Add(IconReader.GetFolderIcon(IconReader.IconSize.Small, IconReader.FolderType.Closed));
+            treeImageList.Images.Add(IconReader.GetFolderIcon(IconReader.IconSize.Small, IconReader.FolderType.Open));
+
+            databaseTreeView.BeginUpdate();
+            databaseTreeView.Nodes.Clear();
+            TreeNode root = databaseTreeView.Nodes.Add(path, Path.GetFileName(path), 0, 0);
+            foreach (Mailbox mailbox in opened.Mailboxes)
+            {
+                TreeNode mailboxNode = root.Nodes.Add(mailbox.Name, mailbox.Name, 1, 2);
+                foreach (MailFolder folder in mailbox.Folders)
+                    mailboxNode.Nodes.Add(folder.Name, folder.Name, 1, 2);
+            }
+            root.ExpandAll();
+            databaseTreeView.EndUpdate();
+
+            database = opened;
         }
 
         private void exitMenuItem_Click(object sender, EventArgs e)
