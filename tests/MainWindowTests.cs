@@ -22,7 +22,8 @@ namespace EDBtoPSTConverter.Tests
                 Assert.Equal(new[] { "&File", "&Help" }, new[] { menus[0].Text, menus[1].Text });
                 ToolStripItemCollection file = ((ToolStripMenuItem)menus[0]).DropDownItems;
                 Assert.Equal("&Open...", file[0].Text);
-                Assert.Equal("E&xit", file[2].Text);
+                Assert.False(file[1].Enabled);
+                Assert.Equal("E&xit", file[3].Text);
                 Assert.Equal("&About...", ((ToolStripMenuItem)menus[1]).DropDownItems[0].Text);
             }));
         }
@@ -99,6 +100,7 @@ namespace EDBtoPSTConverter.Tests
                     Assert.Equal(2, node.SelectedImageIndex);
                 }
                 Assert.Equal(3, tree.ImageList.Images.Count);
+                Assert.True(Get<ToolStripMenuItem>(window, "saveMenuItem").Enabled);
             }
         }
 

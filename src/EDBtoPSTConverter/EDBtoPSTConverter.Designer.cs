@@ -8,6 +8,7 @@ namespace EDBtoPSTConverter
         private MenuStrip mainMenuStrip;
         private ToolStripMenuItem fileMenuItem;
         private ToolStripMenuItem openMenuItem;
+        private ToolStripMenuItem saveMenuItem;
         private ToolStripMenuItem exitMenuItem;
         private ToolStripMenuItem helpMenuItem;
         private ToolStripMenuItem aboutMenuItem;
@@ -19,6 +20,7 @@ namespace EDBtoPSTConverter
             mainMenuStrip = new MenuStrip();
             fileMenuItem = new ToolStripMenuItem();
             openMenuItem = new ToolStripMenuItem();
+            saveMenuItem = new ToolStripMenuItem();
             exitMenuItem = new ToolStripMenuItem();
             helpMenuItem = new ToolStripMenuItem();
             aboutMenuItem = new ToolStripMenuItem();
@@ -37,7 +39,7 @@ namespace EDBtoPSTConverter
             // 
             // fileMenuItem
             // 
-            fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] { openMenuItem, new ToolStripSeparator(), exitMenuItem });
+            fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] { openMenuItem, saveMenuItem, new ToolStripSeparator(), exitMenuItem });
             fileMenuItem.Name = "fileMenuItem";
             fileMenuItem.Text = "&File";
             // 
@@ -46,6 +48,13 @@ namespace EDBtoPSTConverter
             openMenuItem.Name = "openMenuItem";
             openMenuItem.Text = "&Open...";
             openMenuItem.Click += new System.EventHandler(openMenuItem_Click);
+            // 
+            // saveMenuItem
+            // 
+            saveMenuItem.Enabled = false;
+            saveMenuItem.Name = "saveMenuItem";
+            saveMenuItem.Text = "&Save Mailboxes...";
+            saveMenuItem.Click += new System.EventHandler(saveMenuItem_Click);
             // 
             // exitMenuItem
             // 

@@ -77,6 +77,18 @@ namespace EDBtoPSTConverter
             databaseTreeView.EndUpdate();
 
             database = opened;
+            saveMenuItem.Enabled = true;
+        }
+
+        private void saveMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                using (SaveMailbox saveMailbox = new SaveMailbox(database.Mailboxes, dialog.SelectedPath))
+                    saveMailbox.ShowDialog(this);
+            }
         }
 
         private void exitMenuItem_Click(object sender, EventArgs e)
