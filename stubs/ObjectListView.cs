@@ -1,6 +1,6 @@
 // Stand-in for ObjectListView (BrightIdeasSoftware), which the package registry here does not
-// serve: a ListView whose rows are model objects, each cell read from the member that its
-// column's AspectName names.
+// serve: a ListView whose rows are model objects, each cell read from the public field that
+// its column's AspectName names.
 using System.Collections;
 using System.Windows.Forms;
 
@@ -39,11 +39,7 @@ namespace BrightIdeasSoftware
             string[] cells = new string[Columns.Count];
             for (int i = 0; i < cells.Length; i++)
             {
-                string aspect = ((OLVColumn)Columns[i]).AspectName;
-                System.Type type = model.GetType();
-                object value = type.GetProperty(aspect) != null
-                    ? type.GetProperty(aspect).GetValue(model, null)
-                    : type.GetField(aspect).GetValue(model);
+                object value = model.GetType().GetField(((OLVColumn)Columns[i]).AspectName).GetValue(model);
                 cells[i] = value == null ? "" : value.ToString();
             }
             return new ListViewItem(cells) { Tag = model };
