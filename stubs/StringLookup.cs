@@ -8,10 +8,5 @@ namespace StringResources
         {
             return key.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-
-        public static string Ty7Oek6Bh3(int key)
-        {
-            return GetString(key);
-        }
     }
 }

@@ -170,10 +170,10 @@ namespace AboutDialogs
             productCaptionLabel.Location = new Point(23, 9);
             productCaptionLabel.Margin = new Padding(6, 0, 3, 0);
             productCaptionLabel.MaximumSize = new Size(0, 17);
-            productCaptionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(7900);
+            productCaptionLabel.Name = StringResources.StringLookup.GetString(7900);
             productCaptionLabel.Size = new Size(84, 13);
             productCaptionLabel.TabIndex = 19;
-            productCaptionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(7936);
+            productCaptionLabel.Text = StringResources.StringLookup.GetString(7936);
             productCaptionLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // versionCaptionLabel
@@ -182,10 +182,10 @@ namespace AboutDialogs
             versionCaptionLabel.Location = new Point(23, 32);
             versionCaptionLabel.Margin = new Padding(6, 0, 3, 0);
             versionCaptionLabel.MaximumSize = new Size(0, 17);
-            versionCaptionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(7970);
+            versionCaptionLabel.Name = StringResources.StringLookup.GetString(7970);
             versionCaptionLabel.Size = new Size(51, 13);
             versionCaptionLabel.TabIndex = 0;
-            versionCaptionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(7998);
+            versionCaptionLabel.Text = StringResources.StringLookup.GetString(7998);
             versionCaptionLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // copyrightCaptionLabel
@@ -194,10 +194,10 @@ namespace AboutDialogs
             copyrightCaptionLabel.Location = new Point(26, 57);
             copyrightCaptionLabel.Margin = new Padding(6, 0, 3, 0);
             copyrightCaptionLabel.MaximumSize = new Size(0, 17);
-            copyrightCaptionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(8022);
+            copyrightCaptionLabel.Name = StringResources.StringLookup.GetString(8022);
             copyrightCaptionLabel.Size = new Size(60, 13);
             copyrightCaptionLabel.TabIndex = 21;
-            copyrightCaptionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8054);
+            copyrightCaptionLabel.Text = StringResources.StringLookup.GetString(8054);
             copyrightCaptionLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // companyCaptionLabel
@@ -206,41 +206,41 @@ namespace AboutDialogs
             companyCaptionLabel.Location = new Point(26, 80);
             companyCaptionLabel.Margin = new Padding(6, 0, 3, 0);
             companyCaptionLabel.MaximumSize = new Size(0, 17);
-            companyCaptionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(8082);
+            companyCaptionLabel.Name = StringResources.StringLookup.GetString(8082);
             companyCaptionLabel.Size = new Size(91, 13);
             companyCaptionLabel.TabIndex = 22;
-            companyCaptionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8118);
+            companyCaptionLabel.Text = StringResources.StringLookup.GetString(8118);
             companyCaptionLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // descriptionTextBox
             // 
-            descriptionTextBox.Font = new Font(StringResources.StringLookup.Ty7Oek6Bh3(8152), 14.25f, FontStyle.Regular, GraphicsUnit.Pixel, 0);
+            descriptionTextBox.Font = new Font(StringResources.StringLookup.GetString(8152), 14.25f, FontStyle.Regular, GraphicsUnit.Pixel, 0);
             descriptionTextBox.Location = new Point(3, 223);
             descriptionTextBox.Margin = new Padding(6, 3, 3, 3);
             descriptionTextBox.Multiline = true;
-            descriptionTextBox.Name = StringResources.StringLookup.Ty7Oek6Bh3(8188);
+            descriptionTextBox.Name = StringResources.StringLookup.GetString(8188);
             descriptionTextBox.ReadOnly = true;
             descriptionTextBox.ScrollBars = ScrollBars.Both;
             descriptionTextBox.Size = new Size(449, 84);
             descriptionTextBox.TabIndex = 23;
             descriptionTextBox.TabStop = false;
-            descriptionTextBox.Text = resources.GetString(StringResources.StringLookup.Ty7Oek6Bh3(8228));
+            descriptionTextBox.Text = resources.GetString(StringResources.StringLookup.GetString(8228));
             // 
             // okButton
             // 
             okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             okButton.DialogResult = DialogResult.Cancel;
             okButton.Location = new Point(378, 325);
-            okButton.Name = StringResources.StringLookup.Ty7Oek6Bh3(8278);
+            okButton.Name = StringResources.StringLookup.GetString(8278);
             okButton.Size = new Size(75, 23);
             okButton.TabIndex = 24;
-            okButton.Text = StringResources.StringLookup.Ty7Oek6Bh3(8298);
+            okButton.Text = StringResources.StringLookup.GetString(8298);
             // 
             // logoPictureBox
             // 
-            logoPictureBox.Image = (Image)resources.GetObject(StringResources.StringLookup.Ty7Oek6Bh3(8308));
+            logoPictureBox.Image = (Image)resources.GetObject(StringResources.StringLookup.GetString(8308));
             logoPictureBox.Location = new Point(385, 9);
-            logoPictureBox.Name = StringResources.StringLookup.Ty7Oek6Bh3(8352);
+            logoPictureBox.Name = StringResources.StringLookup.GetString(8352);
             logoPictureBox.Size = new Size(67, 67);
             logoPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
             logoPictureBox.TabIndex = 12;
@@ -249,102 +249,102 @@ namespace AboutDialogs
             // licenseCaptionLabel
             // 
             licenseCaptionLabel.AutoSize = true;
-            licenseCaptionLabel.Font = new Font(StringResources.StringLookup.Ty7Oek6Bh3(1166), 12.25f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+            licenseCaptionLabel.Font = new Font(StringResources.StringLookup.GetString(1166), 12.25f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
             licenseCaptionLabel.ForeColor = Color.FromArgb(0, 192, 0);
             licenseCaptionLabel.Location = new Point(4, 188);
-            licenseCaptionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(38);
+            licenseCaptionLabel.Name = StringResources.StringLookup.GetString(38);
             licenseCaptionLabel.Size = new Size(158, 16);
             licenseCaptionLabel.TabIndex = 25;
-            licenseCaptionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8384);
+            licenseCaptionLabel.Text = StringResources.StringLookup.GetString(8384);
             // 
             // productNameLabel
             // 
             productNameLabel.AutoSize = true;
             productNameLabel.Location = new Point(127, 11);
-            productNameLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(754);
+            productNameLabel.Name = StringResources.StringLookup.GetString(754);
             productNameLabel.Size = new Size(16, 13);
             productNameLabel.TabIndex = 27;
-            productNameLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8432);
+            productNameLabel.Text = StringResources.StringLookup.GetString(8432);
             productNameLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // versionLabel
             // 
             versionLabel.AutoSize = true;
             versionLabel.Location = new Point(127, 33);
-            versionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(842);
+            versionLabel.Name = StringResources.StringLookup.GetString(842);
             versionLabel.Size = new Size(22, 13);
             versionLabel.TabIndex = 28;
-            versionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8442);
+            versionLabel.Text = StringResources.StringLookup.GetString(8442);
             versionLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // copyrightLabel
             // 
             copyrightLabel.AutoSize = true;
             copyrightLabel.Location = new Point(130, 61);
-            copyrightLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(866);
+            copyrightLabel.Name = StringResources.StringLookup.GetString(866);
             copyrightLabel.Size = new Size(19, 13);
             copyrightLabel.TabIndex = 29;
-            copyrightLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8456);
+            copyrightLabel.Text = StringResources.StringLookup.GetString(8456);
             copyrightLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // companyLabel
             // 
             companyLabel.AutoSize = true;
             companyLabel.Location = new Point(130, 82);
-            companyLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(882);
+            companyLabel.Name = StringResources.StringLookup.GetString(882);
             companyLabel.Size = new Size(19, 13);
             companyLabel.TabIndex = 30;
-            companyLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8456);
+            companyLabel.Text = StringResources.StringLookup.GetString(8456);
             companyLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // licensedToLabel
             // 
             licensedToLabel.AutoSize = true;
-            licensedToLabel.Font = new Font(StringResources.StringLookup.Ty7Oek6Bh3(1166), 8.25f);
+            licensedToLabel.Font = new Font(StringResources.StringLookup.GetString(1166), 8.25f);
             licensedToLabel.ForeColor = Color.Blue;
             licensedToLabel.Location = new Point(164, 190);
-            licensedToLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(8468);
+            licensedToLabel.Name = StringResources.StringLookup.GetString(8468);
             licensedToLabel.Size = new Size(19, 13);
             licensedToLabel.TabIndex = 31;
-            licensedToLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8456);
+            licensedToLabel.Text = StringResources.StringLookup.GetString(8456);
             // 
             // supportCaptionLabel
             // 
             supportCaptionLabel.AutoSize = true;
             supportCaptionLabel.Location = new Point(26, 105);
-            supportCaptionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(8484);
+            supportCaptionLabel.Name = StringResources.StringLookup.GetString(8484);
             supportCaptionLabel.Size = new Size(56, 13);
             supportCaptionLabel.TabIndex = 32;
-            supportCaptionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8502);
+            supportCaptionLabel.Text = StringResources.StringLookup.GetString(8502);
             // 
             // supportLabel
             // 
             supportLabel.AutoSize = true;
             supportLabel.Location = new Point(130, 105);
-            supportLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(8528);
+            supportLabel.Name = StringResources.StringLookup.GetString(8528);
             supportLabel.Size = new Size(148, 13);
             supportLabel.TabIndex = 33;
-            supportLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8546);
+            supportLabel.Text = StringResources.StringLookup.GetString(8546);
             supportLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // buyUrlLabel
             // 
             buyUrlLabel.AutoSize = true;
             buyUrlLabel.Location = new Point(130, 132);
-            buyUrlLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(8604);
+            buyUrlLabel.Name = StringResources.StringLookup.GetString(8604);
             buyUrlLabel.Size = new Size(165, 13);
             buyUrlLabel.TabIndex = 35;
-            buyUrlLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8622);
+            buyUrlLabel.Text = StringResources.StringLookup.GetString(8622);
             buyUrlLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // buyCaptionLabel
             // 
             buyCaptionLabel.AutoSize = true;
             buyCaptionLabel.Location = new Point(26, 132);
-            buyCaptionLabel.Name = StringResources.StringLookup.Ty7Oek6Bh3(8688);
+            buyCaptionLabel.Name = StringResources.StringLookup.GetString(8688);
             buyCaptionLabel.Size = new Size(52, 13);
             buyCaptionLabel.TabIndex = 34;
-            buyCaptionLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(8706);
+            buyCaptionLabel.Text = StringResources.StringLookup.GetString(8706);
             // 
             // AboutDialog
             // 
@@ -370,15 +370,15 @@ namespace AboutDialogs
             this.Controls.Add(productCaptionLabel);
             this.Controls.Add(logoPictureBox);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            Icon = (Icon)resources.GetObject(StringResources.StringLookup.Ty7Oek6Bh3(1312));
+            Icon = (Icon)resources.GetObject(StringResources.StringLookup.GetString(1312));
             MaximizeBox = false;
             MinimizeBox = false;
-            this.Name = StringResources.StringLookup.Ty7Oek6Bh3(8728);
+            this.Name = StringResources.StringLookup.GetString(8728);
             this.Padding = new Padding(9);
             ShowIcon = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            this.Text = StringResources.StringLookup.Ty7Oek6Bh3(8728);
+            this.Text = StringResources.StringLookup.GetString(8728);
             Load += new EventHandler(AboutDialog_Load);
             ((ISupportInitialize)logoPictureBox).EndInit();
             this.ResumeLayout(false);

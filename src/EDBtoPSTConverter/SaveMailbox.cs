@@ -56,7 +56,7 @@ namespace EDBtoPSTConverter
                 }
 
                 Owner.fz.folderPercentLabel.Text = percentage1.ToString() + "%";
-                Owner.fz.statusLabel.Text = StringResources.StringLookup.Ty7Oek6Bh3(7750) + Counter.messageHeader.szSubject;
+                Owner.fz.statusLabel.Text = StringResources.StringLookup.GetString(7750) + Counter.messageHeader.szSubject;
             }
         }
     }
