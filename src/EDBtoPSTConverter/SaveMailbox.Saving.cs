@@ -46,7 +46,7 @@ namespace EDBtoPSTConverter
         /// </summary>
         private void SaveAll()
         {
-            p state = new p { fz = this };
+            SaveState state = new SaveState { Dialog = this };
             ProgressUpdater progress = new ProgressUpdater { Owner = state };
             for (int m = 0; m < mailboxes.Count; m++)
             {
@@ -61,7 +61,6 @@ namespace EDBtoPSTConverter
                         {
                             FolderCountUpdater counter = new FolderCountUpdater
                             {
-                                Progress = progress,
                                 Owner = state,
                                 messageHeader = new ExMailHeaderClass { szNo = i, szSubject = folder.Subjects[i] }
                             };
@@ -70,9 +69,8 @@ namespace EDBtoPSTConverter
                             MessageCompletionUpdater completion = new MessageCompletionUpdater
                             {
                                 Counter = counter,
-                                Progress = progress,
                                 Owner = state,
-                                percentage1 = (i + 1) * 100 / count
+                                folderPercentage = (i + 1) * 100 / count
                             };
                             Invoke(new MethodInvoker(completion.ApplyCompletion));
                         }
@@ -87,15 +85,15 @@ namespace EDBtoPSTConverter
         /// <summary>
         /// The state of one save: the form, and the folders saved so far.
         /// </summary>
-        private sealed class p
+        private sealed class SaveState
         {
-            public SaveMailbox fz;
+            public SaveMailbox Dialog;
             public int foldersaveCount;
         }
 
         private sealed partial class ProgressUpdater
         {
-            public p Owner;
+            public SaveState Owner;
             public int percentage;
         }
     }

@@ -14,32 +14,29 @@ namespace EDBtoPSTConverter
             public void ApplyProgress()
             {
                 // Throws if foldersaveCount is outside the bar's Minimum..Maximum range.
-                Owner.fz.overallProgressBar.Value = Owner.foldersaveCount;
-                Owner.fz.percentLabel.Text = percentage.ToString() + "%";
-                Owner.fz.folderProgressBar.Value = 0;
+                Owner.Dialog.overallProgressBar.Value = Owner.foldersaveCount;
+                Owner.Dialog.percentLabel.Text = percentage.ToString() + "%";
+                Owner.Dialog.folderProgressBar.Value = 0;
             }
         }
 
         private sealed class FolderCountUpdater
         {
-            public ProgressUpdater Progress;
-            public p Owner;
+            public SaveState Owner;
             public ExMailHeaderClass messageHeader;
 
             public void ApplyMessageCount()
             {
-                // The message number goes through ToString and int.Parse; a value beyond the bar's
-                // Maximum throws.
-                Owner.fz.folderProgressBar.Value = int.Parse(messageHeader.szNo.ToString());
+                // A message number beyond the bar's Maximum throws.
+                Owner.Dialog.folderProgressBar.Value = messageHeader.szNo;
             }
         }
 
         private sealed class MessageCompletionUpdater
         {
             public FolderCountUpdater Counter;
-            public ProgressUpdater Progress;
-            public p Owner;
-            public int percentage1;
+            public SaveState Owner;
+            public int folderPercentage;
 
             /// <summary>
             /// Updates the saved count in the mailbox list, then the folder percentage and the
@@ -47,16 +44,16 @@ namespace EDBtoPSTConverter
             /// </summary>
             public void ApplyCompletion()
             {
-                if (Owner.fz.currentSavingLog != null)
+                if (Owner.Dialog.currentSavingLog != null)
                 {
                     // szNo is zero-based, so after message 4 the count shown is 5.
-                    Owner.fz.currentSavingLog.saved_message_count = Counter.messageHeader.szNo + 1;
+                    Owner.Dialog.currentSavingLog.saved_message_count = Counter.messageHeader.szNo + 1;
                     // RefreshObject redraws only this log's row instead of rebuilding the list.
-                    Owner.fz.mailboxListView.RefreshObject(Owner.fz.currentSavingLog);
+                    Owner.Dialog.mailboxListView.RefreshObject(Owner.Dialog.currentSavingLog);
                 }
 
-                Owner.fz.folderPercentLabel.Text = percentage1.ToString() + "%";
-                Owner.fz.statusLabel.Text = StringResources.StringLookup.GetString(7750) + Counter.messageHeader.szSubject;
+                Owner.Dialog.folderPercentLabel.Text = folderPercentage.ToString() + "%";
+                Owner.Dialog.statusLabel.Text = StringResources.StringLookup.GetString(7750) + Counter.messageHeader.szSubject;
             }
         }
     }
