@@ -65,7 +65,6 @@ namespace EDBtoPSTConverter
 
             Shell32.SHFILEINFO info = new Shell32.SHFILEINFO();
             Shell32.SHGetFileInfo(null, Shell32.FILE_ATTRIBUTE_DIRECTORY, ref info, (uint)Marshal.SizeOf(info), flags);
-            Icon.FromHandle(info.hIcon);
 
             // Cloned for the same reason as in GetFileIcon: the handle is destroyed next.
             Icon icon = (Icon)Icon.FromHandle(info.hIcon).Clone();
