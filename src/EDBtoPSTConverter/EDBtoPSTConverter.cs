@@ -126,9 +126,6 @@ namespace EDBtoPSTConverter
             // The fallback is a one-element array, not a zero-length one. A caller testing Length
             // == 0 will never see it as empty, and a caller that iterates over it runs once.
             string[] empty = new string[] { "" };
-            // Only the two cached 2010 lists and the fallback go through this variable. Every
-            // literal list returns directly.
-            string[] result = null;
             try
             {
                 if (exchangeVersion == 2003 || exchangeVersion == 2007)
@@ -216,16 +213,14 @@ namespace EDBtoPSTConverter
                         // into the returned array changes what later calls for this version and
                         // category return. The 2003/2007 branch has no such sharing, because it
                         // builds a new array on each call.
-                        result = exchange2010FirstList;
                         // Returns whatever the field holds when this runs.
-                        return result;
+                        return exchange2010FirstList;
                     }
                     if (category.ToLower() == StringResources.StringLookup.GetString(205756).ToLower())
                     {
                         // Like the first category, this hands back the shared field array rather
                         // than a copy.
-                        result = exchange2010SecondList;
-                        return result;
+                        return exchange2010SecondList;
                     }
                     if (category.ToLower() == StringResources.StringLookup.GetString(221350).ToLower())
                     {
@@ -311,7 +306,7 @@ namespace EDBtoPSTConverter
                 // version matched but no category test did. For example, version 2013 with the
                 // category text from key 205756 falls through to here, because the 2013 branch
                 // only tests keys 217316, 1876 and 1856.
-                result = empty;
+                return empty;
             }
             catch
             {
@@ -320,11 +315,8 @@ namespace EDBtoPSTConverter
                 // any comparison, and any exception thrown by a string lookup. So callers never
                 // see an exception from this method and cannot tell a failed lookup from an
                 // unknown category.
-                result = empty;
+                return empty;
             }
-            // Holds either a cached 2010 list or the one-element fallback. The literal lists
-            // returned earlier never pass through here.
-            return result;
         }
     }
 
